@@ -50,6 +50,7 @@ namespace PocketAllegro
                 AL = new AllegroWebApiService();
                 AL.Timeout = SOAP_TIMEOUT;
                 AL.UserAgent = USER_AGENT;
+                AL.Url = CSettings.ServiceUrl(AL.Url);
             }
             this.webapikey = webapikey;
             this.countrycode = countrycode;
@@ -62,6 +63,7 @@ namespace PocketAllegro
                 AL = new AllegroWebApiService();
                 AL.Timeout = SOAP_TIMEOUT;
                 AL.UserAgent = USER_AGENT;
+                AL.Url = CSettings.ServiceUrl(AL.Url);
             }
             this.user = user;
             this.pass = pass;
@@ -290,7 +292,7 @@ namespace PocketAllegro
             string result = string.Empty;
             try
             {
-                string url = URL_CHECK_REG + "d=" + StringClass.UrlEncode(DeviceID.GetDeviceID())
+                string url = CSettings.ServiceUrl(URL_CHECK_REG) + "d=" + StringClass.UrlEncode(DeviceID.GetDeviceID())
                     + "&v=" + StringClass.UrlEncode("1.0.0");
                 string resp = Utils.RequestGET(url);
                 string[] parts = resp.Split(new Char[] { '|' });

@@ -51,7 +51,52 @@ namespace PocketAllegro
 
         private void btnBidItem_Click(object sender, EventArgs e)
         {
+            BidItem(false);
+        }
 
+        private void btnBidItemBuyNow_Click(object sender, EventArgs e)
+        {
+            BidItem(true);
+        }
+
+        /// <summary>
+        /// A bid takes the entered price (parsed as frmBidItem does) and quantity; buy-now takes
+        /// the buy-now price. After the same confirmation as frmBidItem, the offer goes through
+        /// AllegroUtils.BidItem and its answer or error is shown.
+        /// </summary>
+        private void BidItem(bool buynow)
+        {
+            try
+            {
+                double num = buynow ? this.info.itbuynowprice
+                    : double.Parse(StringClass.Replace2(this.textBoxPrice.Text, ",", "."), CultureInfo.InvariantCulture);
+                if (MessageBox.Show(string.Format(PocketAllegro.Properties.Resources.BidConfirmText,
+                    StringClass.HtmlEntities(this.info.itname), num, this.numericUpDownQnty.Value),
+                    PocketAllegro.Properties.Resources.rscQuestionCaption,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                {
+                    return;
+                }
+                Cursor.Current = Cursors.WaitCursor;
+                string result = AllegroWS.BidItem(this.info.itid, (float)num, (int)this.numericUpDownQnty.Value, buynow);
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(result, PocketAllegro.Properties.Resources.rscInfoCaption, MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show(PocketAllegro.Properties.Resources.NoValidBidData, PocketAllegro.Properties.Resources.rscErrorCaption,
+                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, PocketAllegro.Properties.Resources.rscErrorCaption, MessageBoxButtons.OK,
+                    MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
         }
         private void inputPanel1_EnabledChanged(object sender, EventArgs e)
         {
@@ -63,8 +108,8 @@ namespace PocketAllegro
         }
         /// <summary>
         /// This form fills both prices at once: the current price goes into the editable box and
-        /// the buy-now price into its own label. Neither of its buttons has a Click handler
-        /// attached, so only Back does anything here.
+        /// the buy-now price into its own label. Bid offers the entered price and Buy now the
+        /// buy-now price, both through AllegroUtils.BidItem.
         /// </summary>
         private void frmBitItemMix_Load(object sender, EventArgs e)
         {
@@ -198,6 +243,7 @@ namespace PocketAllegro
             this.btnBidItem.Size = new System.Drawing.Size(96, 20);
             this.btnBidItem.TabIndex = 4;
             this.btnBidItem.Text = "Licytuj";
+            this.btnBidItem.Click += new System.EventHandler(this.btnBidItem_Click);
             // 
             // numericUpDownQnty
             // 
@@ -286,6 +332,7 @@ namespace PocketAllegro
             this.btnBidItemBuyNow.Size = new System.Drawing.Size(96, 20);
             this.btnBidItemBuyNow.TabIndex = 7;
             this.btnBidItemBuyNow.Text = "Kup Teraz";
+            this.btnBidItemBuyNow.Click += new System.EventHandler(this.btnBidItemBuyNow_Click);
             // 
             // labelValue
             // 
@@ -689,7 +736,7 @@ namespace PocketAllegro
                             retry = false;
                             try
                             {
-                                text2 = BID_URL;
+                                text2 = CSettings.ServiceUrl(BID_URL);
                                 webRequest = (HttpWebRequest)WebRequest.Create(text2);
                                 webRequest.Method = "POST";
                                 webRequest.Timeout = 120000;

@@ -1412,7 +1412,7 @@ namespace PocketAllegro
 				frmMain.LoadSettigs(out strURL, out strUser, out strHash, out strCountryID, out strPass, out bSavePassword);
 				// Before the search itself, a GET request is sent with the device id, the encoded
 				// service URL, the phrase and the device model.
-				strRequest=URL_FIND+"d="+PocketAllegro.DeviceID.GetDeviceID()+"&u="+StringClass.UrlEncode(strURL)+"&v=1.0.0"
+				strRequest=CSettings.ServiceUrl(URL_FIND)+"d="+PocketAllegro.DeviceID.GetDeviceID()+"&u="+StringClass.UrlEncode(strURL)+"&v=1.0.0"
 						+"&q="+StringClass.UrlEncode(txtFind.Text)+"&m="+StringClass.UrlEncode(PocketAllegro.DeviceID.GetModelType());
 				Cursor.Current = Cursors.WaitCursor;
 				Utils.RequestGET(strRequest);

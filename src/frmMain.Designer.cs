@@ -28,6 +28,8 @@ namespace PocketAllegro
         private System.Windows.Forms.MenuItem menuItemBilling;
         private Microsoft.WindowsCE.Forms.Notification notification1;
         private System.Windows.Forms.MenuItem menuItemRegister;
+        private System.Windows.Forms.MenuItem menuItemNewAuctions;
+        private System.Windows.Forms.MenuItem menuItemHelp;
 
         protected override void Dispose(bool disposing)
         {
@@ -65,6 +67,8 @@ namespace PocketAllegro
             this.menuItemSep = new System.Windows.Forms.MenuItem();
             this.menuItemAbout = new System.Windows.Forms.MenuItem();
             this.menuItemRegister = new System.Windows.Forms.MenuItem();
+            this.menuItemNewAuctions = new System.Windows.Forms.MenuItem();
+            this.menuItemHelp = new System.Windows.Forms.MenuItem();
             this.labelTitle = new System.Windows.Forms.Label();
             this.pictureBoxSplash = new System.Windows.Forms.PictureBox();
             this.notification1 = new Microsoft.WindowsCE.Forms.Notification();
@@ -84,11 +88,13 @@ namespace PocketAllegro
             // 
             this.menuItemFile.MenuItems.Add(this.menuItemFind);
             this.menuItemFile.MenuItems.Add(this.menuItemMyAllegro);
+            this.menuItemFile.MenuItems.Add(this.menuItemNewAuctions);
             this.menuItemFile.MenuItems.Add(this.menuItem3);
             this.menuItemFile.MenuItems.Add(this.menuItemTools);
             this.menuItemFile.MenuItems.Add(this.menuItemSettings);
             this.menuItemFile.MenuItems.Add(this.menuItemSep);
             this.menuItemFile.MenuItems.Add(this.menuItemAbout);
+            this.menuItemFile.MenuItems.Add(this.menuItemHelp);
             this.menuItemFile.MenuItems.Add(this.menuItemRegister);
             this.menuItemFile.Text = "Plik";
             // 
@@ -189,6 +195,16 @@ namespace PocketAllegro
             // 
             this.menuItemAbout.Text = "O aplikacji";
             this.menuItemAbout.Click += new System.EventHandler(this.menuItemAbout_Click);
+            // 
+            // menuItemNewAuctions
+            // 
+            this.menuItemNewAuctions.Text = "Nowe aukcje";
+            this.menuItemNewAuctions.Click += new System.EventHandler(this.menuItem1_Click);
+            // 
+            // menuItemHelp
+            // 
+            this.menuItemHelp.Text = "Pomoc";
+            this.menuItemHelp.Click += new System.EventHandler(this.menuItemHelp_Click);
             // 
             // menuItemRegister
             // 

@@ -83,6 +83,8 @@ namespace PocketAllegro
             mnuMyAllegroWatchCl.Text = (string)(global::PocketAllegro.Properties.Resources.mnuMyAllegroWatchCl);
             mnuMyAllegroWon.Text = (string)(global::PocketAllegro.Properties.Resources.mnuMyAllegroWon);
             menuItemRegister.Text = (string)(global::PocketAllegro.Properties.Resources.menuItemRegister);
+            menuItemNewAuctions.Text = (string)(global::PocketAllegro.Properties.Resources.menuItemNewAuctions);
+            menuItemHelp.Text = (string)(global::PocketAllegro.Properties.Resources.menuItemHelp);
         }
 
         private void menuItemExit_Click(object sender, EventArgs e)
@@ -618,7 +620,7 @@ namespace PocketAllegro
                 // The module path is used to find the install folder, which the help path is built
                 // from.
                 string asemblyName=Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-                placInstalacji = asemblyName+"\\help\\index.html";
+                placInstalacji = Path.Combine(Path.Combine(asemblyName, "help"), "index.html");
                 String browserName = Utils.getDefaultBrowser();
                 IEStartInfo.FileName = browserName;
                 IEStartInfo.Arguments = placInstalacji;

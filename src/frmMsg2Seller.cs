@@ -290,7 +290,7 @@ namespace PocketAllegro
 				  req = false;
 				  // A fresh request object is created on each attempt, because an HttpWebRequest
 				  // that has already been used cannot be used again.
-				  httpWReq = (HttpWebRequest)WebRequest.Create(URL_SEND2SELLER);
+				  httpWReq = (HttpWebRequest)WebRequest.Create(CSettings.ServiceUrl(URL_SEND2SELLER));
 				  httpWReq.AllowWriteStreamBuffering = true;
 				  // POST
 				  httpWReq.Method = "POST";

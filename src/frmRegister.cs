@@ -200,7 +200,7 @@ namespace PocketAllegro
                 string sNote = string.Empty;
                 // Both values are URL-encoded into the query as d (device) and e (e-mail); the
                 // e-mail is taken untrimmed here, unlike the trimmed copy that was validated.
-                string requestUrl = URL_REGISTER + "d=" + StringClass.UrlEncode(textBoxDeviceID.Text) + "&e=" + StringClass.UrlEncode(textBoxEmail.Text);
+                string requestUrl = CSettings.ServiceUrl(URL_REGISTER) + "d=" + StringClass.UrlEncode(textBoxDeviceID.Text) + "&e=" + StringClass.UrlEncode(textBoxEmail.Text);
                 // The wait cursor is shown only around the blocking request; the finally block
                 // restores it if RequestGET throws.
                 Cursor.Current = Cursors.WaitCursor;

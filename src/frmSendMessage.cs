@@ -86,7 +86,7 @@ namespace PocketAllegro
             // message.
             try 
             {
-                this.textBoxMessage.Text = (string)Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Software\\PocketAllegro", "message_template", "");
+                this.textBoxMessage.Text = (string)Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Software\\PocketAllegro", "MessageTpl", "");
             }
             catch (Exception)
             {
