@@ -7,7 +7,9 @@ if ! dotnet build PocketAllegro.Tests.csproj -nologo -v q; then
     echo "0 passed, 1 failed"; exit 1
 fi
 packages=$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')
-runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The program keeps its settings in the registry, which Mono keeps under $HOME: use a fresh one.
+export HOME=$(mktemp -d)
 xvfb-run -a mono "$runner" bin/Debug/net48/PocketAllegro.Tests.dll -noshadow -parallel none -xml bin/results.xml
 rc=$?
 python3 - <<'PY'
