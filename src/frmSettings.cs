@@ -575,6 +575,8 @@ namespace PocketAllegro
             // Every close saves. There is no cancel path, so edits cannot be discarded from this
             // form.
             SaveSettings();
+            // As with the device's OK button, the caller sees the settings confirmed.
+            DialogResult = DialogResult.OK;
             Close();
         }
 
