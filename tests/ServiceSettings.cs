@@ -12,18 +12,21 @@ namespace PocketAllegro.Tests
             get { return Path.Combine(Path.GetDirectoryName(typeof(CSettings).Assembly.Location), "settings.xml"); }
         }
 
-        public static void Set(string url)
+        /// <returns>The file as it was, for Restore.</returns>
+        public static string Set(string url)
         {
-            string text = File.ReadAllText(FilePath);
-            text = Regex.Replace(text, "key=\"service_url\" value=\"[^\"]*\"", "key=\"service_url\" value=\"" + url + "\"");
-            File.WriteAllText(FilePath, text);
+            string saved = File.ReadAllText(FilePath);
+            File.WriteAllText(FilePath, Regex.Replace(saved, "key=\"service_url\" value=\"[^\"]*\"", "key=\"service_url\" value=\"" + url + "\""));
+            return saved;
         }
+
+        public static void Restore(string saved) { File.WriteAllText(FilePath, saved); }
 
         public static T With<T>(string url, Func<T> action)
         {
-            string saved = File.ReadAllText(FilePath);
-            try { Set(url); return action(); }
-            finally { File.WriteAllText(FilePath, saved); }
+            string saved = Set(url);
+            try { return action(); }
+            finally { Restore(saved); }
         }
     }
 }

@@ -106,7 +106,9 @@ namespace PocketAllegro.Tests
                 else
                 {
                     Forms.Add(f);
-                    if (onForm != null) onForm(f); else f.Close();
+                    // Run outside this tick, so that dialogs the handler opens are answered too.
+                    Form form = f;
+                    form.BeginInvoke((MethodInvoker)(() => { if (onForm != null) onForm(form); else form.Close(); }));
                 }
             }
         }
