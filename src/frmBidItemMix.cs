@@ -771,6 +771,7 @@ namespace PocketAllegro
                                 stream = webResponse.GetResponseStream();
                                 streamReader = new StreamReader(stream);
                                 textResult = streamReader.ReadToEnd();
+                                webResponse.Close();
                             }
                             catch (Exception)
                             {

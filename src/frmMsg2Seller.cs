@@ -300,6 +300,8 @@ namespace PocketAllegro
 				  httpWReq.ContentLength = requestBytes.Length;
 				  RequestStream = httpWReq.GetRequestStream();
 				  RequestStream.Write(requestBytes, 0, requestBytes.Length);
+				  RequestStream.Close();
+				  httpWReq.GetResponse().Close();
 
 				}
 				catch (Exception)

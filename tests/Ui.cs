@@ -30,7 +30,9 @@ namespace PocketAllegro.Tests
             Exception error = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                queue.Add(() => { try { action(); } catch (Exception ex) { error = ex; } finally { done.Set(); } });
+                // Mono's WebBrowser resets a shared flag when an old form's browser is finalized:
+                // let earlier tests' forms be finalized before this one creates any.
+                queue.Add(() => { try { GC.Collect(); GC.WaitForPendingFinalizers(); action(); } catch (Exception ex) { error = ex; } finally { done.Set(); } });
                 if (!done.WaitOne(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI action did not finish");
             }
             if (error != null) throw new Exception("UI action failed", error);
