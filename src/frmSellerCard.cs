@@ -345,9 +345,9 @@ namespace PocketAllegro
 
                     // Current price is shown either for an auction with no buy-now value and a
                     // positive price, or for a buy-now auction whose price is at least 1 and below
-                    // the itisbuynow value.
+                    // the buy-now price.
                     if ((SellerAuctions[i].itprice > 0 && SellerAuctions[i].itisbuynow == 0) ||
-                        (SellerAuctions[i].itisbuynow > 0 && SellerAuctions[i].itprice < SellerAuctions[i].itisbuynow && SellerAuctions[i].itprice >= 1))
+                        (SellerAuctions[i].itisbuynow > 0 && SellerAuctions[i].itprice < SellerAuctions[i].itbuynowprice && SellerAuctions[i].itprice >= 1))
                     {
                         tn = new TreeNode();
                         tn.ImageIndex = 16;

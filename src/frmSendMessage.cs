@@ -93,11 +93,12 @@ namespace PocketAllegro
                 this.textBoxMessage.Text = "";
             }
             // A template that is missing, empty or whitespace-only is replaced by the default
-            // text, the listing title and the listing link.
+            // text; the listing title and the listing link follow the template.
             if (this.textBoxMessage.Text.Trim().Length == 0)
             {
-                this.textBoxMessage.Text = Properties.Resources.SendMessageTemplate + "\r\n" + StringClass.HtmlEntities(info.itname) + "\r\nhttp://www.allegro.pl/show_item.php?item=" + info.itid;
+                this.textBoxMessage.Text = Properties.Resources.SendMessageTemplate;
             }
+            this.textBoxMessage.Text += "\r\n" + StringClass.HtmlEntities(info.itname) + "\r\nhttp://www.allegro.pl/show_item.php?item=" + info.itid;
 
             // Resources
             labelfrmSendMessage.Text = Properties.Resources.labelfrmSendMessage;

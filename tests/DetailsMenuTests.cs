@@ -57,8 +57,7 @@ namespace PocketAllegro.Tests
                 });
                 Assert.Equal(before + 1, items.Count);
                 Appointment a = items[items.Count - 1];
-                // The WebAPI's ItemInfo carries the end as a float (seconds since 1970).
-                float end;
+                long end;
                 lock (env.State) end = server::AllegroServer.State.Unix(env.Auction(2000101).End);
                 Assert.Equal(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(end).ToLocalTime(), a.Start);
                 Assert.Equal(45, a.ReminderMinutesBeforeStart);
@@ -99,14 +98,15 @@ namespace PocketAllegro.Tests
                         Assert.Equal(new[] { Properties.Resources.labelSendMessageDone + "anna.nowak@example.com" }, d.Messages);
                     }
                 });
-                Assert.Equal("Zobacz, jaki aparat!", text);
+                string message = "Zobacz, jaki aparat!\r\nAparat cyfrowy 8 Mpix z etui\r\nhttp://www.allegro.pl/show_item.php?item=2000101";
+                Assert.Equal(message, text);
                 Assert.Equal(2, contacts);
                 Assert.Equal("anna.nowak@example.com", email);
                 Assert.Equal(before + 1, EmailAccount.Sent.Count);
                 EmailMessage sent = EmailAccount.Sent.Last();
                 Assert.Equal("anna.nowak@example.com", sent.To.Single().Address);
                 Assert.Equal(Properties.Resources.labelSendMessageSubject, sent.Subject);
-                Assert.Equal("Zobacz, jaki aparat!", sent.BodyText);
+                Assert.Equal(message, sent.BodyText);
             }
         }
 
@@ -192,7 +192,7 @@ namespace PocketAllegro.Tests
             using (Env env = new Env())
             {
                 AllegroUtils allegro = env.Session();
-                string[] card = null;
+                string[] card = null, third = null;
                 string first = null, second = null, back = null;
                 Ui.Run(() =>
                 {
@@ -205,6 +205,7 @@ namespace PocketAllegro.Tests
                         Func<string> page = () => label.Text + "|" + auctions.Nodes.Count + "|" + auctions.Nodes[0].Text + "|" + prev.Enabled + "|" + next.Enabled;
                         card = Ui.Control<TreeView>(f, "treeViewSellerCard").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                         first = page();
+                        third = auctions.Nodes[2].Nodes.Cast<TreeNode>().Select(n => n.Text).Prepend(auctions.Nodes[2].Text).ToArray();
                         next.PerformClick();
                         second = page();
                         prev.PerformClick();
@@ -224,6 +225,10 @@ namespace PocketAllegro.Tests
                 Assert.Equal("1 / 3 (aukcji ogółem: 60)|25|Kubek ceramiczny wzór 1|False|True", first);
                 Assert.Equal("2 / 3 (aukcji ogółem: 60)|25|Kubek ceramiczny wzór 26|True|True", second);
                 Assert.Equal(first, back);
+                // A buy-now auction with a price below the buy-now price shows its current price.
+                Assert.Equal("Kubek ceramiczny wzór 3", third[0]);
+                Assert.Contains("Aktualna cena: " + 11.5.ToString("F") + " zł", third);
+                Assert.Contains("Cena 'Kup Teraz': " + 23.0.ToString("F") + " zł", third);
             }
         }
 

@@ -69,8 +69,7 @@ namespace PocketAllegro.Tests
                 string end, bid1, bid2;
                 lock (env.State)
                 {
-                    // The contract's it-ending-time is a float: whole seconds near 2^31 lose their low bits.
-                    end = Local(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds((float)server::AllegroServer.State.Unix(env.Auction(2000101).End)), "yyyy-MM-dd HH:mm:ss");
+                    end = Local(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(server::AllegroServer.State.Unix(env.Auction(2000101).End)), "yyyy-MM-dd HH:mm:ss");
                     bid1 = Local(env.Auction(2000101).Bids[1].Time, "yy-MM-dd HH:mm");
                     bid2 = Local(env.Auction(2000101).Bids[0].Time, "yy-MM-dd HH:mm");
                 }

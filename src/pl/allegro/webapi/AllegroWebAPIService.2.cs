@@ -140,7 +140,7 @@ namespace PocketAllegro.pl.allegro.webapi {
         
         private int itbidcountField;
         
-        private float itendingtimeField;
+        private long itendingtimeField;
         
         private long itselleridField;
         
@@ -148,7 +148,7 @@ namespace PocketAllegro.pl.allegro.webapi {
         
         private int itsellerratingField;
         
-        private float itstartingtimeField;
+        private long itstartingtimeField;
         
         private float itstartingpriceField;
         
@@ -226,12 +226,8 @@ namespace PocketAllegro.pl.allegro.webapi {
             }
         }
         
-        /// <summary>
-        /// Like fvaluedatetime, this time is a float and has the same 24-bit precision limit.
-        /// Values above 16,777,216 lose their lowest digits.
-        /// </summary>
         [System.Xml.Serialization.SoapElementAttribute("it-ending-time")]
-        public float itendingtime {
+        public long itendingtime {
             get {
                 return this.itendingtimeField;
             }
@@ -271,7 +267,7 @@ namespace PocketAllegro.pl.allegro.webapi {
         }
         
         [System.Xml.Serialization.SoapElementAttribute("it-starting-time")]
-        public float itstartingtime {
+        public long itstartingtime {
             get {
                 return this.itstartingtimeField;
             }
