@@ -238,6 +238,7 @@ namespace PocketAllegro
             // 
             // btnBidItem
             // 
+            this.btnBidItem.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.btnBidItem.Location = new System.Drawing.Point(15, 141);
             this.btnBidItem.Name = "btnBidItem";
             this.btnBidItem.Size = new System.Drawing.Size(96, 20);
@@ -327,6 +328,7 @@ namespace PocketAllegro
             // btnBidItemBuyNow
             // 
             this.btnBidItemBuyNow.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBidItemBuyNow.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.btnBidItemBuyNow.Location = new System.Drawing.Point(129, 141);
             this.btnBidItemBuyNow.Name = "btnBidItemBuyNow";
             this.btnBidItemBuyNow.Size = new System.Drawing.Size(96, 20);
@@ -527,6 +529,7 @@ namespace PocketAllegro
             // 
             this.btnBidItem.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBidItem.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.btnBidItem.Location = new System.Drawing.Point(83, 129);
             this.btnBidItem.Name = "btnBidItem";
             this.btnBidItem.Size = new System.Drawing.Size(72, 20);

@@ -491,6 +491,7 @@ namespace PocketAllegro
 			// 
 			// btnCleanHist
 			// 
+			this.btnCleanHist.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
 			this.btnCleanHist.Location = new System.Drawing.Point(6, 79);
 			this.btnCleanHist.Name = "btnCleanHist";
 			this.btnCleanHist.Size = new System.Drawing.Size(138, 20);
@@ -968,6 +969,7 @@ namespace PocketAllegro
 			{
 				iValue = 30;
 			}
+			comboBoxCity.Items.Clear();
 			s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "find_CityStr", "");
 			arrS=s.Split('\t');
 			foreach (string sliData in arrS)

@@ -101,6 +101,7 @@ namespace PocketAllegro
 			// 
 			// btnCancel
 			//
+			this.btnCancel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
 			this.btnCancel.Location = new System.Drawing.Point(99, 134);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(72, 20);
@@ -110,6 +111,7 @@ namespace PocketAllegro
 			// 
 			// btnSend
 			// 
+			this.btnSend.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
 			this.btnSend.Location = new System.Drawing.Point(11, 134);
 			this.btnSend.Name = "btnSend";
 			this.btnSend.Size = new System.Drawing.Size(72, 20);

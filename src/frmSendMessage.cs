@@ -305,6 +305,7 @@ namespace PocketAllegro
             // 
             // btnCancel
             // 
+            this.btnCancel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.btnCancel.Location = new System.Drawing.Point(97, 140);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(72, 20);
@@ -314,6 +315,7 @@ namespace PocketAllegro
             // 
             // btnSend
             // 
+            this.btnSend.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.btnSend.Location = new System.Drawing.Point(9, 140);
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(72, 20);

@@ -365,9 +365,9 @@ namespace PocketAllegro
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 268);
+            this.Controls.Add(this.panelBack);
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panelBack);
             this.Menu = this.mainMenu1;
             this.MinimizeBox = false;
             this.Name = "frmSettings";

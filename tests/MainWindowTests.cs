@@ -57,8 +57,10 @@ namespace PocketAllegro.Tests
                 {
                     main.Show();
                     MenuItem settings = Ui.Control<MenuItem>(main, "menuItemSettings");
+                    bool tabsBelowHeader = false;
                     using (new Dialogs(f =>
                     {
+                        tabsBelowHeader = Ui.Control<TabControl>(f, "tabControlSettings").Parent.Top >= Ui.Control<Panel>(f, "panel3").Bottom;
                         Ui.Control<TextBox>(f, "textBoxUser").Text = "jan";
                         Ui.Control<TextBox>(f, "textBoxPass").Text = "tajne1";
                         Ui.Control<TextBox>(f, "textBoxWebApi").Text = "testkey";
@@ -72,6 +74,8 @@ namespace PocketAllegro.Tests
                     {
                         settings.PerformClick();
                     }
+                    // The tab row lies below the header, where it can be clicked.
+                    Assert.True(tabsBelowHeader);
                     Assert.NotEqual("tajne1", (string)Registry.GetValue(KEY, "pass", ""));
 
                     string user, pass, webapi, codeversion, countrycode;

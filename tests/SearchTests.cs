@@ -39,6 +39,27 @@ namespace PocketAllegro.Tests
             return Ui.Control<ListView>(find, "listViewResult").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
+        /// <summary>The main window shows one search window again and again: its Load runs at each showing.</summary>
+        [Fact]
+        public void SearchWindowOpenedAgainListsEachSavedCityOnce()
+        {
+            Microsoft.Win32.Registry.SetValue(Env.KEY, "find_CityStr", "Kraków\tGdańsk\t");
+            Ui.Run(() =>
+            {
+                using (frmMain main = new frmMain())
+                {
+                    main.Show();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        string[] cities = null;
+                        using (new Dialogs(f => { cities = Ui.Control<ComboBox>(f, "comboBoxCity").Items.Cast<string>().ToArray(); f.Close(); }))
+                            Ui.Control<MenuItem>(main, "menuItemFind").PerformClick();
+                        Assert.Equal(new[] { "Kraków", "Gdańsk" }, cities);
+                    }
+                }
+            });
+        }
+
         [Fact]
         public void SearchListsFiftyAPageAndKeepsThePhrase()
         {
