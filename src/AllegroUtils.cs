@@ -131,7 +131,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -234,7 +234,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -307,8 +307,8 @@ namespace PocketAllegro
                 if (secure_login)
                 {
                     // hash password
-                    byte[] bpass = new byte[pass.Length];
-                    System.Text.Encoding.ASCII.GetBytes(pass.ToCharArray(), 0, pass.Length, bpass, 0);
+                    byte[] bpass = new byte[System.Text.Encoding.UTF8.GetByteCount(pass)];
+                    System.Text.Encoding.UTF8.GetBytes(pass.ToCharArray(), 0, pass.Length, bpass, 0);
 
                     SHA256CF sha = new SHA256CF();
                     byte[] hash = sha.ComputeHash(bpass);
@@ -446,7 +446,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -528,8 +528,8 @@ namespace PocketAllegro
                         out reg_userclosed, out reg_userblocked,
                         out reg_userterminated, out reg_userhaspage, out reg_userissseller,
                         out local_user_feedbacks, out local_user_feedbacks_comments, out local_user_feedbacks_comments_local);
-                    sci.user_id = user_id;
-                    sci.user_login = user_login;
+                    sci.user_id = user_id_local;
+                    sci.user_login = user_login_local;
                     sci.userclosed = reg_userclosed;
                     sci.userblocked = reg_userblocked;
                     sci.usercreatedate = rg_create_date;
@@ -568,7 +568,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -654,7 +654,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -742,7 +742,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -819,7 +819,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -892,7 +892,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {
@@ -1007,7 +1007,7 @@ namespace PocketAllegro
                                     err = true;
                                     continue;
                                 }
-                                break;
+                                goto default;
                             }
                         case ("ERR_TIMEOUT"):
                             {

@@ -10,8 +10,8 @@ namespace PocketAllegro
 		/// <summary>
 		/// Builds the link for a user's "about me" page. When a ConvertAboutMe proxy address is set
 		/// in the registry, the link goes through it and carries the user id, the "used" counter
-		/// and the device id. Otherwise it points straight at the site. Any registry or cast
-		/// failure yields an empty string.
+		/// and the device id. Otherwise, also when the WebProxy key is missing, it points straight
+		/// at the site. Any other registry or cast failure yields an empty string.
 		/// </summary>
 		public static string convertAboutMePage(long user_id)
 		{
@@ -20,8 +20,8 @@ namespace PocketAllegro
 
 			try
 			{
-				int used = (int)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "used", 0);
-				string proxyURL = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "ConvertAboutMe", "");
+				int used = (int)(Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "used", 0) ?? 0);
+				string proxyURL = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "ConvertAboutMe", "") ?? "";
 				if (proxyURL.Trim().Length > 0 && !proxyURL.StartsWith("http://",StringComparison.CurrentCultureIgnoreCase))
 				{
 					proxyURL = "http://"+proxyURL;
@@ -46,8 +46,8 @@ namespace PocketAllegro
 
 		/// <summary>
 		/// Downloads a URL as text. Each failed GetResponse counts one attempt, and after five
-		/// failures the loop stops retrying. A new request object is built on every pass because a
-		/// request cannot be sent twice.
+		/// failures the loop stops retrying and the last error is thrown. A new request object is
+		/// built on every pass because a request cannot be sent twice.
 		/// </summary>
 		public static string RequestGET (string url)
 		{
@@ -76,12 +76,20 @@ namespace PocketAllegro
 						resp = (HttpWebResponse)req.GetResponse();
 						stream1 = resp.GetResponseStream();
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						// The failed attempt's connection is released before the next one.
+						if (ex is WebException && ((WebException)ex).Response != null)
+							((WebException)ex).Response.Close();
+						req.Abort();
 						times++;
 						if (times<5)
 						{
 							retry=true;
+						}
+						else
+						{
+							throw;
 						}
 					}
 				} while (retry);
@@ -117,6 +125,16 @@ namespace PocketAllegro
 		}
 
 		/// <summary>
+		/// True when a request failed before it reached the server (its name was not found or no
+		/// connection was made), so that sending it again cannot do the same thing twice.
+		/// </summary>
+		public static bool NotDelivered(Exception ex)
+		{
+			WebException wex = ex as WebException;
+			return wex != null && (wex.Status == WebExceptionStatus.NameResolutionFailure || wex.Status == WebExceptionStatus.ConnectFailure);
+		}
+
+		/// <summary>
 		/// Same rule as convertAboutMePage, but for an auction page. It uses the ConvertURL proxy
 		/// value and the query key "a" instead of "u".
 		/// </summary>
@@ -127,8 +145,8 @@ namespace PocketAllegro
 
 			try
 			{
-				int used = (int)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "used", 0);
-				string proxyURL = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "ConvertURL", "");
+				int used = (int)(Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "used", 0) ?? 0);
+				string proxyURL = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro\WebProxy", "ConvertURL", "") ?? "";
 				if (proxyURL.Trim().Length > 0 && !proxyURL.StartsWith("http://",StringComparison.CurrentCultureIgnoreCase))
 				{
 					proxyURL = "http://"+proxyURL;

@@ -71,7 +71,7 @@ public class WebApi
         return Login(userlogin, u =>
         {
             using (SHA256 sha = SHA256.Create())
-                return Convert.ToBase64String(sha.ComputeHash(Encoding.ASCII.GetBytes(u.Password))) == userhashpassword;
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(u.Password))) == userhashpassword;
         }, countrycode, webapikey, out hashoffset, out servertime);
     }
 
