@@ -730,10 +730,11 @@ namespace PocketAllegro
                         bool retry = false;
                         int retryCounter = 0;
                         // Each pass builds a fresh request, because a used HttpWebRequest cannot
-                        // be sent again. A failed pass adds one to retryCounter and loops again
-                        // while the counter is under 5, so at most five attempts are made. When
-                        // all five fail, the loop ends with textResult still empty and control
-                        // carries on to the reply parsing.
+                        // be sent again. A pass that failed before the request reached the bid
+                        // service adds one to retryCounter and loops again while the counter is
+                        // under 5, so at most five attempts are made. Any other failure, or the
+                        // fifth, is thrown: a request that may have reached the service is not
+                        // sent again, so a bid or a purchase is not placed twice.
                         do
                         {
                             retry = false;
@@ -776,11 +777,13 @@ namespace PocketAllegro
                                 textResult = streamReader.ReadToEnd();
                                 webResponse.Close();
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 retryCounter++;
-                                if (retryCounter < 5)
+                                if (retryCounter < 5 && Utils.NotDelivered(ex))
                                     retry = true;
+                                else
+                                    throw;
                             }
                         }
                         while (retry);
@@ -789,9 +792,8 @@ namespace PocketAllegro
                         string[] array = text3.Split('|');
                         string title = PocketAllegro.Properties.Resources.rscInfoCaption;
                         // The reply is split on '|' and its second field is shown. A reply with no
-                        // '|', including the empty text left after five failed attempts, has no
-                        // index 1, so this throws. The outer catch then reports it as
-                        // NoValidBidData, not as a network error.
+                        // '|' has no index 1, so this throws. The outer catch then reports it as
+                        // NoValidBidData.
                         string text4 = array[1];
                         // The wait cursor is reset here before the message box so the dialog does
                         // not show a busy pointer. The finally block resets it again for the error
@@ -803,6 +805,8 @@ namespace PocketAllegro
                     }
                     catch (WebException wex)
                     {
+                        if (wex.Response != null)
+                            wex.Response.Close();
                         string title = PocketAllegro.Properties.Resources.rscErrorCaption;
                         MessageBox.Show(wex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                             MessageBoxDefaultButton.Button1);
@@ -810,6 +814,8 @@ namespace PocketAllegro
                     finally
                     {
                         Cursor.Current = Cursors.Default;
+                        if (webResponse != null)
+                            webResponse.Close();
                     }
                 }
             }

@@ -632,7 +632,7 @@ namespace PocketAllegro
                 // Saved widths are read back as strings from the registry. A missing value arrives
                 // as the empty-string default, which fails to convert, and that column falls back
                 // to 60 pixels.
-                for (int i = 0; i < this.lvBids.Columns.Count - 1; i++)
+                for (int i = 0; i < this.lvBids.Columns.Count; i++)
                 {
                     String s = (String)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "ColumnWidth_Bids_" + i, "");
                     int iw = 0;
@@ -835,6 +835,7 @@ namespace PocketAllegro
                     {
                         try
                         {
+                            if (PictureList[j] != null) PictureList[j].Dispose();
                             PictureList[j] = LoadPicture(imglist[i].imageurl);
                             j++;
                         }
@@ -1149,6 +1150,7 @@ namespace PocketAllegro
 
                 OutlookSession mySession = new OutlookSession();
                 mySession.Appointments.Items.Add(newAppointment);
+                mySession.Dispose();
 
                 MessageBox.Show("Termin został wpisany do kalendarza. Zostaniesz poinformowany " + minutes +
                                 " minut przed czasem zakończenia aukcji nr " + info.itid + " (" + StringClass.HtmlEntities(info.itname) + ")",
@@ -1273,9 +1275,9 @@ namespace PocketAllegro
                     frm2.ShowDialog();
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, PocketAllegro.Properties.Resources.rscErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             finally
             {

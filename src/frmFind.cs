@@ -108,11 +108,11 @@ namespace PocketAllegro
 					strKey = config.GetSetting("PocketAllegro", "appSettings", "state_" + indx,"");
 				
 					string[] arrKey = strKey.Split('|');
-					int iKey = int.Parse(arrKey[0].Trim());
-					string sValue = arrKey[1].Trim();
 
-					if (strKey.Trim().Length > 0)
+					if (strKey.Trim().Length > 0 && arrKey.Length > 1)
 					{
+						int iKey = int.Parse(arrKey[0].Trim());
+						string sValue = arrKey[1].Trim();
 						hashStateList.Add(sValue, iKey);
 						comboBoxState.Items.Add(sValue);
 					}
@@ -894,7 +894,7 @@ namespace PocketAllegro
 			{
 				iValue = 30;
 			}
-			s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "HistoryStr", "");
+			s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "HistoryStr", "") ?? "";
 			// History is stored as one tab-separated string. Blank pieces, including the one after
 			// the trailing tab, are skipped.
 			string[] arrS;
@@ -906,9 +906,9 @@ namespace PocketAllegro
 			}
 
 			//Zaladowanie danych z kolumn
-			for (int i=0;	i<listViewResult.Columns.Count-1;	i++)
+			for (int i=0;	i<listViewResult.Columns.Count;	i++)
 			{
-				s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "ColumnWidth_"+i, "");
+				s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "ColumnWidth_"+i, "") ?? "";
 				int iWidth = 0;
 				try
 				{
@@ -970,7 +970,7 @@ namespace PocketAllegro
 				iValue = 30;
 			}
 			comboBoxCity.Items.Clear();
-			s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "find_CityStr", "");
+			s = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\PocketAllegro", "find_CityStr", "") ?? "";
 			arrS=s.Split('\t');
 			foreach (string sliData in arrS)
 			{
@@ -1531,6 +1531,7 @@ namespace PocketAllegro
 					frm1.loadWS(ref AllegroWS);
 					frm1.LoadAuctionInfo(long.Parse(strAuctionID));
 					frm1.ShowDialog();
+					frm1.Dispose();
 					break;
 				}
 			}
@@ -1662,7 +1663,7 @@ namespace PocketAllegro
 			{
 			}
 
-			RegistryKey appKey = Registry.CurrentUser.OpenSubKey(@"Software\PocketAllegro");
+			RegistryKey appKey = Registry.CurrentUser.OpenSubKey(@"Software\PocketAllegro", true);
 			for (int iPos=0; iPos<iCount; iPos++)
 			{
 				try
@@ -1673,6 +1674,10 @@ namespace PocketAllegro
 				{
 					Console.WriteLine(ex.Message);
 				}
+			}
+			if (appKey != null)
+			{
+				appKey.Close();
 			}
 		}
 	}

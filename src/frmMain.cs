@@ -161,9 +161,18 @@ namespace PocketAllegro
                 this.Text = string.Empty;
                 frmSettings tmpForm = new frmSettings();
                 tmpForm.ShowDialog();
+                tmpForm.Dispose();
                 // Set even if the dialog was cancelled, so the next list view always logs in again
                 // with whatever is now stored.
                 data_changed = true;
+                // Every list was loaded for the old settings: each is built and loaded anew when it
+                // is next opened.
+                foreach (Form list in new Form[] { MyAllegroFormBid, MyAllegroFormWon, MyAllegroFormNotWon, MyAllegroFormWatch, MyAllegroFormWatchCl,
+                    MyAllegroFormSell, MyAllegroFormSold, MyAllegroFormNotSold, MyAllegroFormFuture, MyAllegroNewAuctions })
+                    if (list != null) list.Dispose();
+                MyAllegroFormBid = MyAllegroFormWon = MyAllegroFormNotWon = MyAllegroFormWatch = MyAllegroFormWatchCl =
+                    MyAllegroFormSell = MyAllegroFormSold = MyAllegroFormNotSold = MyAllegroFormFuture = null;
+                MyAllegroNewAuctions = null;
             }
             catch (Exception ex)
             {
@@ -327,7 +336,7 @@ namespace PocketAllegro
                 {
                     MyAllegroFormBid.LoadData(0, "bid");
                     // The flag is shared by all list forms and cleared by whichever one loads
-                    // first.
+                    // first; a change of settings drops the built forms, so each one still loads.
                     data_changed = false;
                 }
                 this.Text = string.Empty;
@@ -640,6 +649,7 @@ namespace PocketAllegro
                 this.Text = string.Empty;
                 frmAbout tmpForm = new frmAbout();
                 tmpForm.ShowDialog();
+                tmpForm.Dispose();
             }
             catch (Exception)
             {
@@ -653,6 +663,7 @@ namespace PocketAllegro
             {
                 frmRegister tmpForm = new frmRegister();
                 tmpForm.ShowDialog();
+                tmpForm.Dispose();
             }
             catch (Exception)
             {

@@ -268,8 +268,8 @@ namespace PocketAllegro
 			  encoding = new UTF8Encoding();
 			
 			  //// kodujemy dane formularza jako tablice bajtow
-			  requestData = "user=" + username;
-			  requestData = requestData + "&pass=" + pwd;
+			  requestData = "user=" + StringClass.UrlEncode(username);
+			  requestData = requestData + "&pass=" + StringClass.UrlEncode(pwd);
 			  requestData = requestData + "&item_id="    + itemID;
 			  requestData = requestData + "&subject="    + subject;
 			  requestData = requestData + "&itemname="   + itemname;
@@ -284,8 +284,10 @@ namespace PocketAllegro
 
 			  retry = 0;
 			  req = false;
-			  // This makes at most five attempts. Each failure increments retry, and the loop
-			  // repeats only while retry is below 5.
+			  // This makes at most five attempts. A failure before the request reached the service
+			  // increments retry, and the loop repeats only while retry is below 5. Any other
+			  // failure, or the fifth, is thrown and shown: a message that may have been delivered
+			  // is not sent again.
 			  do {
 				try 
 				{
@@ -306,12 +308,16 @@ namespace PocketAllegro
 				  httpWReq.GetResponse().Close();
 
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
 				  retry++;
-				  if (retry < 5)
+				  if (retry < 5 && Utils.NotDelivered(ex))
 				  {
 					req = true;
+				  }
+				  else
+				  {
+					throw;
 				  }
 				}
 			  } while (req == true);

@@ -303,6 +303,8 @@ namespace PocketAllegro
             try
             {
                 AllegroWS.GetSellerAuctions((int)sci.user_id, offset, out SellerAuctions, out SellerAuctionsCount);
+                // Only a page that loaded becomes the current one.
+                this.offset = offset;
 
                 // Both paging buttons are switched off before anything else. If the call above or
                 // the loop throws, they stay off until a load succeeds.
@@ -435,16 +437,16 @@ namespace PocketAllegro
 
         private void btnNext_Click_1(object sender, EventArgs e)
         {
-            // The field is incremented before the call because LoadSellerAuctions reads
-            // this.offset, not its parameter, for the button states and the page label.
-            this.LoadSellerAuctions(++this.offset);
+            // LoadSellerAuctions moves this.offset to the new page only when that page loads, so a
+            // failed call leaves the current page and the next Next asks for the same page again.
+            this.LoadSellerAuctions(this.offset + 1);
         }
 
         private void btnPrev_Click_1(object sender, EventArgs e)
         {
-            // The field is decremented first for the same reason as in btnNext_Click_1. Prev is
-            // enabled only when offset > 0, so this does not go below 0 from the button.
-            this.LoadSellerAuctions(--this.offset);
+            // The same as btnNext_Click_1, a page back. Prev is enabled only when offset > 0, so
+            // this does not go below 0 from the button.
+            this.LoadSellerAuctions(this.offset - 1);
         }
 
         private void menuItemGoToAuction_Click(object sender, EventArgs e)

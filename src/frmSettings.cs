@@ -577,7 +577,6 @@ namespace PocketAllegro
             SaveSettings();
             // As with the device's OK button, the caller sees the settings confirmed.
             DialogResult = DialogResult.OK;
-            Close();
         }
 
         private void pResizeScrollBar()

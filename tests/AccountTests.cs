@@ -63,6 +63,43 @@ namespace PocketAllegro.Tests
             }
         }
 
+        /// <summary>
+        /// After new settings every list loads again, not only the first one opened: behind the
+        /// licence check the new login is refused, so each list shows the refusal and no longer
+        /// the previous account's auctions.
+        /// </summary>
+        [Fact]
+        public void EveryListLoadsAgainAfterTheSettingsChange()
+        {
+            using (Env env = new Env())
+            {
+                Ui.Run(() =>
+                {
+                    using (frmMain main = MainWithSession(env.Session()))
+                    {
+                        List<string> shown = null, messages = new List<string>();
+                        Action<string> open = item =>
+                        {
+                            using (Dialogs d = new Dialogs(f => { if (f is frmMyAllegro) shown = Ids(f, "listViewMyAllegro"); f.Close(); }))
+                            {
+                                Ui.Control<MenuItem>(main, item).PerformClick();
+                                messages.AddRange(d.Messages);
+                            }
+                        };
+                        open("mnuMyAllegroBid");
+                        open("mnuMyAllegroWon");
+                        Assert.Equal(new[] { "2000103", "2000106", "2000112" }, shown);
+                        open("menuItemSettings");
+                        open("mnuMyAllegroBid");
+                        open("mnuMyAllegroWon");
+                        Assert.Empty(shown);
+                        Assert.Equal(2, messages.Count);
+                        Assert.All(messages, m => Assert.Equal("Urządzenie nie jest zarejestrowane", m.Split('|').Last()));
+                    }
+                });
+            }
+        }
+
         [Fact]
         public void ListsPageBy25AndOpenDetails()
         {

@@ -1,12 +1,43 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace PocketAllegro.Tests
 {
+    /// <summary>A service on 127.0.0.1 that takes each request and closes the connection without an answer.</summary>
+    internal sealed class MuteService : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public int Requests;
+
+        public MuteService()
+        {
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = listener.AcceptTcpClient())
+                        {
+                            c.GetStream().Read(new byte[65536], 0, 65536);
+                            Interlocked.Increment(ref Requests);
+                        }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public string Url { get { return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        public void Dispose() { listener.Stop(); }
+    }
+
     /// <summary>Bid or Buy now from the auction details: frmBidItem (the maker's bid service) and frmBidItemMix (WebAPI).</summary>
     public class BidTests
     {
@@ -93,6 +124,43 @@ namespace PocketAllegro.Tests
                     Assert.Equal(3, env.Auction(2000103).Buyers.Last().Quantity);
                     Assert.Equal(1001, env.Auction(2000103).Buyers.Last().BuyerId);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A bid that reached the bid service without an answer is not sent again; a service that
+        /// cannot be reached is tried five times. Both end with the network error shown.
+        /// </summary>
+        [Fact]
+        public void ABidWithoutAnAnswerIsNotSentAgainAndNetworkErrorsAreShown()
+        {
+            using (Env env = new Env())
+            using (MuteService mute = new MuteService())
+            {
+                AllegroUtils allegro = env.Session();
+                TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                string unreachable = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port;
+                closed.Stop();
+                foreach (string service in new[] { mute.Url, unreachable })
+                {
+                    Ui.Run(() =>
+                    {
+                        using (Dialogs d = new Dialogs(f =>
+                        {
+                            Ui.Control<TextBox>(f, "textBoxPrice").Text = "175.50";
+                            ServiceSettings.With(service, () => { Ui.Control<Button>(f, "btnBidItem").PerformClick(); return 0; });
+                            f.Close();
+                        }, "Yes", "OK"))
+                        {
+                            Bid(allegro, 2000101);
+                            Assert.Equal(2, d.Messages.Count);
+                            Assert.NotEqual(Properties.Resources.NoValidBidData, d.Messages[1]);
+                        }
+                    });
+                }
+                Assert.Equal(1, mute.Requests);
+                lock (env.State) Assert.Equal(150m, env.Auction(2000101).Price);
             }
         }
 

@@ -186,6 +186,43 @@ namespace PocketAllegro.Tests
             }
         }
 
+        /// <summary>
+        /// The stored password goes into the form body encoded; a message that reached the service
+        /// without an answer is not sent again and the error is shown, not "sent".
+        /// </summary>
+        [Fact]
+        public void MessagesToTheSellerCarryAnyPasswordAndShowAFailedSend()
+        {
+            using (Env env = new Env())
+            using (MuteService mute = new MuteService())
+            {
+                AllegroUtils allegro = env.Session();
+                lock (env.State) env.State.FindUser("jan").Password = "tajne+1&x";
+                Registry.SetValue(Env.KEY, "pass", CryptUtils.Encrypt("tajne+1&x"));
+                int opened = 0;
+                Ui.Run(() =>
+                {
+                    using (frmDetails details = OpenDetails(allegro, 2000101))
+                    using (Dialogs d = new Dialogs(f =>
+                    {
+                        Ui.Control<TextBox>(f, "textBoxMsg").Text = "Czy jest gwarancja?";
+                        ServiceSettings.With(opened++ == 0 ? env.Server.BaseUrl : mute.Url,
+                            () => { Ui.Control<Button>(f, "btnSend").PerformClick(); return 0; });
+                        if (!f.IsDisposed) f.Close();
+                    }))
+                    {
+                        for (int i = 0; i < 2; i++)
+                            Ui.Control<MenuItem>(details, "menuItemSendInfoToSeller").PerformClick();
+                        Assert.Equal(2, d.Messages.Count);
+                        Assert.Equal(Properties.Resources.MessageSent, d.Messages[0]);
+                        Assert.NotEqual(Properties.Resources.MessageSent, d.Messages[1]);
+                    }
+                });
+                Assert.Equal(1, mute.Requests);
+                lock (env.State) Assert.Equal("Czy jest gwarancja?", Assert.Single(env.State.Messages, m => !m.IsCopy).Text);
+            }
+        }
+
         [Fact]
         public void SellerCardShowsTheSellerAndPagesHisAuctionsByTwentyFive()
         {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -135,10 +134,8 @@ public class Server
         Dictionary<string, string> f = Form(raw);
         lock (State)
         {
-            // The message form sends the password as typed, so the raw value counts too.
-            string rawPass = raw.Split('&').Where(p => p.StartsWith("pass=")).Select(p => p.Substring(5)).FirstOrDefault() ?? "";
             User u = State.FindUser(Get(f, "user"));
-            if (u == null || (u.Password != Get(f, "pass") && u.Password != rawPass))
+            if (u == null || u.Password != Get(f, "pass"))
                 return "ERR|Niepoprawny login lub hasło";
             long item;
             long.TryParse(Get(f, "item_id"), out item);
