@@ -916,7 +916,8 @@ namespace PocketAllegro
 				}
 				catch (Exception e2)
 				{
-					iWidth = 80;
+					// A width not saved yet: 80, but the last column keeps its own.
+					iWidth = (i < listViewResult.Columns.Count-1) ? 80 : listViewResult.Columns[i].Width;
 				}
 				listViewResult.Columns[i].Width = iWidth;
 			}
